@@ -36,7 +36,7 @@ public class CuringRoomAlertSettingController : CuringRoomController, ICuringRoo
 
     [HttpPost]
     [Route("")]
-    public virtual Task<CuringRoomAlertSettingDto> CreateAsync(CreateUpdateCuringRoomAlertSettingDto input)
+    public virtual Task<CuringRoomAlertSettingDto> CreateAsync([FromBody] CreateUpdateCuringRoomAlertSettingDto input)
     {
         return _service.CreateAsync(input);
     }
@@ -47,7 +47,7 @@ public class CuringRoomAlertSettingController : CuringRoomController, ICuringRoo
     /// </summary>
     [HttpPut]
     [Route("{id}")]
-    public virtual Task<CuringRoomAlertSettingDto> UpdateAsync(Guid id, CreateUpdateCuringRoomAlertSettingDto input)
+    public virtual Task<CuringRoomAlertSettingDto> UpdateAsync(Guid id, [FromBody] CreateUpdateCuringRoomAlertSettingDto input)
     {
         return _service.UpdateAsync(id, input);
     }

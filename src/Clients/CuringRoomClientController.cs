@@ -37,7 +37,7 @@ public class CuringRoomClientController : CuringRoomController, ICuringRoomClien
 
     [HttpPost]
     [Route("")]
-    public virtual Task<CuringRoomClientDto> CreateAsync(CreateUpdateCuringRoomClientDto input)
+    public virtual Task<CuringRoomClientDto> CreateAsync([FromBody] CreateUpdateCuringRoomClientDto input)
     {
         return _service.CreateAsync(input);
     }
@@ -48,7 +48,7 @@ public class CuringRoomClientController : CuringRoomController, ICuringRoomClien
     /// </summary>
     [HttpPut]
     [Route("{id}")]
-    public virtual Task<CuringRoomClientDto> UpdateAsync(Guid id, CreateUpdateCuringRoomClientDto input)
+    public virtual Task<CuringRoomClientDto> UpdateAsync(Guid id, [FromBody] CreateUpdateCuringRoomClientDto input)
     {
         return _service.UpdateAsync(id, input);
     }

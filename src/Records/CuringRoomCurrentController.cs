@@ -30,7 +30,7 @@ public class CuringRoomCurrentController : CuringRoomController, ICuringRoomCurr
 
     [HttpPost]
     [Route("")]
-    public virtual Task<CuringRoomCurrentDto> CreateAsync(CreateUpdateCuringRoomCurrentDto input)
+    public virtual Task<CuringRoomCurrentDto> CreateAsync([FromBody] CreateUpdateCuringRoomCurrentDto input)
     {
         return _service.CreateAsync(input);
     }
@@ -59,7 +59,7 @@ public class CuringRoomCurrentController : CuringRoomController, ICuringRoomCurr
     /// </summary>
     [HttpPut]
     [Route("{id}")]
-    public virtual Task<CuringRoomCurrentDto> UpdateAsync(string id, CreateUpdateCuringRoomCurrentDto input)
+    public virtual Task<CuringRoomCurrentDto> UpdateAsync(string id, [FromBody] CreateUpdateCuringRoomCurrentDto input)
     {
         return _service.UpdateAsync(id, input);
     }

@@ -1,0 +1,5 @@
+namespace Zalvotia.Ics.CuringRoom.Localization;
+
+public class CuringRoomResource
+{
+}
