@@ -49,13 +49,12 @@ namespace Microsoft.Extensions.DependencyInjection
 {
     public static class AbpMvcBuilderExtensions
     {
-        public static IMvcBuilder AddApplicationPartIfNotExists(this IMvcBuilder mvcBuilder, Assembly assembly)
+        public static void AddApplicationPartIfNotExists(this IMvcBuilder mvcBuilder, Assembly assembly)
         {
             if (!mvcBuilder.PartManager.ApplicationParts.OfType<AssemblyPart>().Any(part => part.Assembly == assembly))
             {
                 mvcBuilder.AddApplicationPart(assembly);
             }
-            return mvcBuilder;
         }
     }
 }

@@ -1,4 +1,4 @@
-// Stand-in for Volo.Abp.Ddd.Application and Volo.Abp.Ddd.Domain (not served here): DTO bases and CRUD app services on an EF Core DbContext.
+// Stand-in for Volo.Abp.Ddd.Application and .Domain (not served here): DTO bases, CRUD app services on EF Core.
 using System.Linq.Dynamic.Core;
 using Volo.Abp.DependencyInjection;
 using Volo.Abp.Domain.Entities;
@@ -49,7 +49,6 @@ namespace Volo.Abp.Application.Services
     public abstract class CrudAppService<TDto, TKey, TGetListInput, TCreateUpdateInput> : ICrudAppService<TDto, TKey, TGetListInput, TCreateUpdateInput>, ITransientDependency
         where TDto : EntityDto<TKey>, new()
         where TGetListInput : PagedAndSortedResultRequestDto
-        where TCreateUpdateInput : notnull
     {
         protected CrudAppService(DbContext dbContext)
         {
@@ -76,7 +75,7 @@ namespace Volo.Abp.Application.Services
         public virtual async Task<TDto> CreateAsync(TCreateUpdateInput input)
         {
             var entity = Entities.Add(new TDto()).Entity;
-            DbContext.Entry(entity).CurrentValues.SetValues(input);
+            DbContext.Entry(entity).CurrentValues.SetValues(input!);
             await DbContext.SaveChangesAsync();
             return entity;
         }
@@ -84,7 +83,7 @@ namespace Volo.Abp.Application.Services
         public virtual async Task<TDto> UpdateAsync(TKey id, TCreateUpdateInput input)
         {
             var entity = await GetEntityByIdAsync(id);
-            DbContext.Entry(entity).CurrentValues.SetValues(input);
+            DbContext.Entry(entity).CurrentValues.SetValues(input!);
             await DbContext.SaveChangesAsync();
             return entity;
         }

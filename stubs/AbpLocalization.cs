@@ -8,9 +8,9 @@ namespace Volo.Abp.Localization
 
     public class LocalizationResourceDictionary : Dictionary<Type, LocalizationResource>
     {
-        public LocalizationResource Add<TResource>()
+        public void Add<TResource>()
         {
-            return this[typeof(TResource)] = new LocalizationResource();
+            this[typeof(TResource)] = new LocalizationResource();
         }
 
         public LocalizationResource Get<TResource>()
@@ -23,10 +23,9 @@ namespace Volo.Abp.Localization
     {
         public List<Type> BaseResourceTypes { get; } = new List<Type>();
 
-        public LocalizationResource AddBaseTypes(params Type[] types)
+        public void AddBaseTypes(params Type[] types)
         {
             BaseResourceTypes.AddRange(types);
-            return this;
         }
     }
 }
